@@ -29,7 +29,7 @@ using log4net;
 namespace Lanmerel.Elmebex.VideoPlugin
 {
     [Export(typeof(IVideoPlayerPlugin))]
-    public class VideoPlayer : IVideoPlayerPlugin, IDisposable
+    public class VideoPlayer : IVideoPlayerPluginV2, IDisposable
     {
         private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
         
@@ -112,13 +112,13 @@ namespace Lanmerel.Elmebex.VideoPlugin
             }
         }
         /// <summary>
-        /// Plugin Type; playback only access to VMS server, anything else supports live and playback
+        /// Plugin Type; ShowVideoPlayer takes a WPF Border
         /// </summary>
         public PluginType PluginType
         {
             get
             {
-                return PluginType.Live;
+                return PluginType.WPF;
             }
         }
 
@@ -314,28 +314,28 @@ namespace Lanmerel.Elmebex.VideoPlugin
                 case PanTiltType.Stop:
                     _client.SetPtz(_camera.Id, 0, 0, 0);
                     break;
-                case PanTiltType.TopLeft:
+                case PanTiltType.LeftTop:
                     _client.SetPtz(_camera.Id, -0.1, 0.1, 0);
                     break;
-                case PanTiltType.Up:
+                case PanTiltType.CenterTop:
                     _client.SetPtz(_camera.Id, 0, 0.1, 0);
                     break;
-                case PanTiltType.TopRight:
+                case PanTiltType.RightTop:
                     _client.SetPtz(_camera.Id, 0.1, 0.1, 0);
                     break;
-                case PanTiltType.Right:
+                case PanTiltType.RightCenter:
                     _client.SetPtz(_camera.Id, 0.1, 0, 0);
                     break;
-                case PanTiltType.BottomRight:
+                case PanTiltType.RightBottom:
                     _client.SetPtz(_camera.Id, 0.1, -0.1, 0);
                     break;
-                case PanTiltType.Down:
+                case PanTiltType.CenterBottom:
                     _client.SetPtz(_camera.Id, 0, -0.1, 0);
                     break;
-                case PanTiltType.BottomLeft:
+                case PanTiltType.LeftBottom:
                     _client.SetPtz(_camera.Id, -0.1, -0.1, 0);
                     break;
-                case PanTiltType.Left:
+                case PanTiltType.LeftCenter:
                     _client.SetPtz(_camera.Id, -0.1, 0, 0);
                     break;
             }
@@ -659,10 +659,10 @@ namespace Lanmerel.Elmebex.VideoPlugin
                 case ZoomType.Stop:
                     _client.SetPtz(_camera.Id, 0, 0, 0);
                     break;
-                case ZoomType.ZoomIn:
+                case ZoomType.In:
                     _client.SetPtz(_camera.Id, 0, 0, 0.1);
                     break;
-                case ZoomType.ZoomOut:
+                case ZoomType.Out:
                     _client.SetPtz(_camera.Id, 0, 0, -0.1);
                     break;
             }

@@ -21,6 +21,7 @@ using Newtonsoft.Json;
 using Elmebex.Models;
 using System.Net.Http;
 using System.IO;
+using NullValueHandling = Flurl.NullValueHandling;
 
 namespace Elmebex
 {

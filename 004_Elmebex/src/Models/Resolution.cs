@@ -1,0 +1,10 @@
+using System.ComponentModel;
+
+namespace Elmebex.Models
+{
+    public enum Resolution
+    {
+        [Description("720p")]
+        r720p
+    }
+}
