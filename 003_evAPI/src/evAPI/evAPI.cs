@@ -65,4 +65,33 @@ namespace evAPI
         Out = 1,
         InOut = 2
     }
+
+    /// <summary>
+    /// Result of EVAPI_Login; ActionSuccessful is EVAPI_LOGIN_ERROR_NONE.
+    /// </summary>
+    public enum EVAPI_Action
+    {
+        ActionSuccessful = 0,
+    }
+
+    public enum EVAPI_DayOfWeek
+    {
+        Sunday = 0,
+        Monday = 1,
+        Tuesday = 2,
+        Wednesday = 3,
+        Thursday = 4,
+        Friday = 5,
+        Saturday = 6,
+    }
+
+    /// <summary>
+    /// Passed by value to the callbacks: the time of the data in seconds since 1970 and its
+    /// millisecond part.
+    /// </summary>
+    public struct EVAPI_Payload
+    {
+        public long time;
+        public ushort ms;
+    }
 }

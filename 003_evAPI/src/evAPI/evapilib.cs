@@ -163,7 +163,7 @@ namespace evAPI
     /// strings stay in memory until the garbage collector reclaims them.
     /// </summary>
     [DllImport ("evAPI.dll")]
-    public static extern int EVAPI_Login (System.IntPtr handle, [In][MarshalAs (UnmanagedType.LPStr)] string username, [In][MarshalAs (UnmanagedType.LPStr)] string password);
+    public static extern EVAPI_Action EVAPI_Login (System.IntPtr handle, [In][MarshalAs (UnmanagedType.LPStr)] string username, [In][MarshalAs (UnmanagedType.LPStr)] string password);
 
     /// <summary>
     /// ptoken must point to at least cbToken bytes of unmanaged or pinned memory for the whole

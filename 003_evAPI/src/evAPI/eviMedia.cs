@@ -111,31 +111,6 @@ namespace evAPI
         Both    = 2,
     }
 
-    // event species
-    public enum EVAPI_EventSource : int
-    {
-        Unknown       = 0,
-        Video         = 1,
-        Audio         = 2,
-        Serial        = 3,
-        BinaryGeneral = 4,
-        BinaryAudit   = 5,
-        Security      = 6,
-    }
-
-    // follow up target
-    public enum EVAPI_EventMonitoringTarget : int
-    {
-        Unknown     = 0,
-        Group       = 1,
-        Settings    = 2,
-        User        = 3,
-        SoftTrigger = 4,
-        Ldap        = 5,
-        ChangeEntry = 6,
-        Case        = 7,
-    }
-
     // type of streaming support
     public enum EVAPI_IPSerialType : int
     {
@@ -172,12 +147,6 @@ namespace evAPI
     {
         LocalAccount            = 0,
         Ldap                    = 1,
-    }
-
-    //type of expiration
-    public enum EVAPI_ExpirationType : int
-    {
-        Days            = 0,
     }
 
     //use of serial port
@@ -511,30 +480,6 @@ namespace evAPI
         Search  = (1 << 1)
     }
 
-    // Font color enum.
-    public enum EVAPI_FontColor : int
-    {
-        Unknown = 0,
-        White = 1,
-        DarkGray = 2,
-        Black = 3,
-        Red = 4,
-    }
-    // Font family enum.
-    public enum EVAPI_FontFamily : int
-    {
-        Unknown = -1,
-        Default = 0,
-        Terminal = 1,
-        Arial = 2,
-    }
-    // Font style enum.
-    public enum EVAPI_FontStyle : int
-    {
-        Unknown = -1,
-        Default = 0,
-        Monospace = 1,
-    }
     public enum EVAPI_FontSizeType : int
     {
         /// <summary>
@@ -728,21 +673,6 @@ namespace evAPI
         Cardax_Gen2 = 1,
     }
 
-    // Detailed Access Control status information.
-    public enum EVAPI_AccessControlDeviceStatus : int
-    {
-        Unknown                   = 0,
-        Closed                    = 1,
-        Operating                 = 2,
-        EnvironmentalDisturbance  = 3,
-        ExteriorTrouble           = 4,
-        InteriorTrouble           = 5,
-        OutputTrouble             = 6,
-        PowerFailure              = 7,
-        SabotageTrigger           = 8,
-        SystemTrouble             = 9
-    }
-
     // Detailed Access Control sensor information
     public enum EVAPI_AccessControlSensorStatus : int
     {
@@ -752,23 +682,6 @@ namespace evAPI
         Tamper      = 3,
         Fault       = 4,
         Masked      = 5,
-    }
-
-    // Access operator information ( defines requests we can send )
-    public enum EVAPI_AccessControlOperatorError : int
-    {
-        Unknown              = 0,
-        Success              = 1,
-        Busy                 = 2,
-        Invalid              = 3,
-    }
-
-    // Sensor characteristics ( whether we should start/stop within the context
-    // of the access device )
-    public enum EVAPI_AccessControlSensorType : int
-    {
-        Title24    = 0,
-        Perimeter  = 1,
     }
 
     // Access Control operators.
@@ -1599,46 +1512,11 @@ namespace evAPI
         public uint                       cbGuid;
     }
 
-    public struct EVAPI_FontInfo
-    {
-        public EVAPI_FontColor     color;
-        public EVAPI_FontFamily    family;
-        public EVAPI_FontStyle     style;
-        public EVAPI_FontWeight    weight;
-        public int                 underline;
-        public int                 backgroundColor;
-        public int                 backgroundEnabled;
-        public int                 backgroundOpacity;
-        public EVAPI_FontSizeType  sizeType;
-        public float               size;
-    }
-
-    public struct EVAPI_FieldOfViewInfo
-    {
-        public int   offset;
-        public int   fov;
-        public int   factor;
-    }
     public struct EVAPI_WebPanelGroupItem
     {
         public UIntPtr cb;
         public int x;
         public int y;
-        public int width;
-        public int height;
-
-        // Guid for web panel in 8 parts.
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8, ArraySubType = UnmanagedType.U1)] public byte[] guid;
-    }
-
-    public struct EVAPI_WebPanel
-    {
-        public UIntPtr cb;
-        public UIntPtr nameLen;
-        public IntPtr name;
-
-        public int posX;
-        public int posY;
         public int width;
         public int height;
 

@@ -24,7 +24,7 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
         public event EventHandler<VideoPlayerMouseUpEventArgs> VideoPlayerMouseUp;
 
         public string PluginName { get { return "exacqVision (Exacq)"; } }
-        public PluginType PluginType { get { return PluginType.VideoManagementSystem; } }
+        public PluginType PluginType { get { return PluginType.WPF; } }
 
         /// <summary>
         /// Created lazily by EVAPI_Init in ImportCamerasAsync or ShowVideoPlayer, whichever runs
@@ -459,36 +459,36 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
             evAPI.Library.EVAPI_PTZSetPanSpeed(EvAPIHandle, uint.Parse(Camera.Id), 40);
             switch (panTilt)
             {
-                case PanTiltType.Center:
+                case PanTiltType.Stop:
                     evAPI.Library.EVAPI_PTZPan(EvAPIHandle, uint.Parse(Camera.Id), 0);
                     evAPI.Library.EVAPI_PTZTilt(EvAPIHandle, uint.Parse(Camera.Id), 0);
                     break;
-                case PanTiltType.UpLeft:
+                case PanTiltType.LeftTop:
                     evAPI.Library.EVAPI_PTZPan(EvAPIHandle, uint.Parse(Camera.Id), -1);
                     evAPI.Library.EVAPI_PTZTilt(EvAPIHandle, uint.Parse(Camera.Id), 1);
                     break;
-                case PanTiltType.Up:
+                case PanTiltType.CenterTop:
                     evAPI.Library.EVAPI_PTZTilt(EvAPIHandle, uint.Parse(Camera.Id), 1);
                     break;
-                case PanTiltType.UpRight:
+                case PanTiltType.RightTop:
                     evAPI.Library.EVAPI_PTZPan(EvAPIHandle, uint.Parse(Camera.Id), 1);
                     evAPI.Library.EVAPI_PTZTilt(EvAPIHandle, uint.Parse(Camera.Id), 1);
                     break;
-                case PanTiltType.Right:
+                case PanTiltType.RightCenter:
                     evAPI.Library.EVAPI_PTZPan(EvAPIHandle, uint.Parse(Camera.Id), 1);
                     break;
-                case PanTiltType.DownRight:
+                case PanTiltType.RightBottom:
                     evAPI.Library.EVAPI_PTZPan(EvAPIHandle, uint.Parse(Camera.Id), 1);
                     evAPI.Library.EVAPI_PTZTilt(EvAPIHandle, uint.Parse(Camera.Id), -1);
                     break;
-                case PanTiltType.Down:
+                case PanTiltType.CenterBottom:
                     evAPI.Library.EVAPI_PTZTilt(EvAPIHandle, uint.Parse(Camera.Id), -1);
                     break;
-                case PanTiltType.DownLeft:
+                case PanTiltType.LeftBottom:
                     evAPI.Library.EVAPI_PTZPan(EvAPIHandle, uint.Parse(Camera.Id), -1);
                     evAPI.Library.EVAPI_PTZTilt(EvAPIHandle, uint.Parse(Camera.Id), -1);
                     break;
-                case PanTiltType.Left:
+                case PanTiltType.LeftCenter:
                     evAPI.Library.EVAPI_PTZPan(EvAPIHandle, uint.Parse(Camera.Id), -1);
                     break;
             }
