@@ -80,20 +80,20 @@ namespace ElmebexServer
             {
                 var path = request.Url.AbsolutePath;
                 var query = request.QueryString;
+                // Media and clip addresses carry their credentials in the auth token; the rest in
+                // the Authorization header.
+                var media = path.StartsWith("/media/") || path.StartsWith("/hls/");
                 if (path == "/api/getNonce")
                 {
                     Send(response, 200, "application/json", JsonConvert.SerializeObject(new { reply = new { realm = Realm, nonce = NewNonce() } }));
                 }
-                else if (path.StartsWith("/media/") || path.StartsWith("/hls/"))
-                {
-                    if (!ValidStreamToken(query["auth"]))
-                        Send(response, 401, "text/html", "<html><body>error: unauthorized</body></html>");
-                    else
-                        SendMedia(response, path, query["duration"]);
-                }
-                else if (!Authorized(request))
+                else if (media ? !ValidStreamToken(query["auth"]) : !Authorized(request))
                 {
                     Send(response, 401, "text/html", "<html><body>error: unauthorized</body></html>");
+                }
+                else if (media)
+                {
+                    SendMedia(response, path, query["duration"]);
                 }
                 else if (path == "/ec2/getSettings")
                 {
