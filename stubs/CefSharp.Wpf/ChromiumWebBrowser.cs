@@ -2,16 +2,18 @@
  * Stand-in for CefSharp.Wpf's embedded Chromium browser, which NuGet does not serve here; a
  * renderer is not rebuilt. It holds only what VideoPlayerControl uses: setting Address loads that
  * address's text over HTTP (the error page's text where the server answers with an error) and
- * then raises FrameLoadEnd, and GetSourceAsync hands that text back. Nothing is drawn.
+ * then raises FrameLoadEnd, and GetSourceAsync hands that text back. It draws a plain black area
+ * where the video would be, so that, as the real browser, it is hit-tested and gets mouse events.
  */
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Controls;
+using System.Windows.Media;
 
 namespace CefSharp.Wpf
 {
-    public class ChromiumWebBrowser : ContentControl, IDisposable
+    public class ChromiumWebBrowser : Border, IDisposable
     {
         static readonly HttpClient Http = new HttpClient();
         string _address;
@@ -19,6 +21,11 @@ namespace CefSharp.Wpf
         internal Task<string> Source { get; private set; } = Task.FromResult(string.Empty);
 
         public event EventHandler<FrameLoadEndEventArgs> FrameLoadEnd;
+
+        public ChromiumWebBrowser()
+        {
+            Background = Brushes.Black;
+        }
 
         public string Address
         {
