@@ -1,10 +1,12 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using Elmebex.Models;
+using Flurl.Http.Testing;
 using Xunit;
 
 namespace Tests
@@ -91,6 +93,25 @@ namespace Tests
 
             Assert.Equal(expected, new FileInfo(mkv).Length);
             Assert.False(File.Exists(avi));
+
+            // A UTC start names the same instant in any local time zone.
+            var utcStart = DateTime.UtcNow.AddHours(-1);
+            var previousZone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "America/New_York");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                using (var httpTest = new HttpTest())
+                {
+                    client.SaveClip(PtzCameraId, Path.Combine(folder, "utc.mkv"), utcStart, utcStart.AddSeconds(10));
+                    httpTest.ShouldHaveCalled("*/hls/*").WithQueryParamValue("pos", new DateTimeOffset(utcStart).ToUnixTimeMilliseconds());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", previousZone);
+                TimeZoneInfo.ClearCachedData();
+            }
             Directory.Delete(folder, true);
         }
 
@@ -106,6 +127,19 @@ namespace Tests
             Assert.Equal(before.x + 0.1, after.x, 6);
             Assert.Equal(before.y - 0.1, after.y, 6);
             Assert.Equal(before.z + 0.1, after.z, 6);
+
+            // A culture that writes decimal commas still sends the server decimal points.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                client.SetPtz(PtzCameraId, 0.1, 0, 0);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(after.x + 0.1, client.GetPtz(PtzCameraId).x, 6);
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Lanmerel.Elmebex.VideoPlugin
         /// <summary>
         /// Set by ConnectionError only when a playback position exists. While set, it blocks Pause,
         /// ExportClip, TakeSnapshot and any DisplayVideo call that passes a start time. A
-        /// DisplayVideo call without a start clears it.
+        /// DisplayVideo call without a start, or a camera change, clears it.
         /// </summary>
         private bool _playbackError;
         /// <summary>
@@ -93,7 +93,7 @@ namespace Lanmerel.Elmebex.VideoPlugin
         /// </summary> 
         public DateTime CurrentPositionUtc
         {
-            // Three cases: no start position gives the local current time; a start with no
+            // Three cases: no start position gives the current UTC time; a start with no
             // stopwatch gives the start itself; a start with a stopwatch gives start plus elapsed
             // time. Example: a start of 10:00:00 with 2500 ms elapsed gives 10:00:02.5.
             get
@@ -108,7 +108,7 @@ namespace Lanmerel.Elmebex.VideoPlugin
                     return _startPos.Value.AddMilliseconds(_stopWatch.ElapsedMilliseconds);
                 }
 
-                return DateTime.Now;
+                return DateTime.UtcNow;
             }
         }
         /// <summary>
@@ -188,7 +188,7 @@ namespace Lanmerel.Elmebex.VideoPlugin
             // otherwise it switches to live. Example: at 9:59:45 with the clock at 10:00:00, 15
             // seconds remain, so it seeks to 9:59:55. At 9:59:55 only 5 seconds remain, so it goes
             // live.
-            if (((TimeSpan) (DateTime.Now - currentPosition)).TotalSeconds > 10)
+            if (((TimeSpan) (DateTime.UtcNow - currentPosition)).TotalSeconds > 10)
             {
                 Seek(currentPosition.AddSeconds(10));
             }
@@ -354,11 +354,12 @@ namespace Lanmerel.Elmebex.VideoPlugin
             // paused even when no still image could be shown.
             _paused = true;
 
-            // The stopwatch is stopped and the current position is stored as the new start. When
-            // Seek calls this with the stopwatch cleared, the stored position is exactly the seek
-            // target.
+            // The stopwatch is stopped, the current position is stored as the new start and the
+            // stopwatch is cleared, so the position holds still while paused. When Seek calls this
+            // with the stopwatch cleared, the stored position is exactly the seek target.
             _stopWatch?.Stop();
             _startPos = CurrentPositionUtc;
+            _stopWatch = null;
 
             var thumbnail = _client.GetThumbnail(_camera.Id, _startPos);
             // With no thumbnail, the container keeps its current child.
@@ -470,8 +471,10 @@ namespace Lanmerel.Elmebex.VideoPlugin
         public Task SetCameraAsync(Camera camera)
         {
             log.Debug($"Set camera [{_camera}]");
-            // Position state is cleared synchronously, before the returned task runs. The camera
-            // itself is assigned on the thread pool, and a failed connection is only logged.
+            // Position state and the playback error are cleared synchronously, before the returned
+            // task runs. The camera itself is assigned on the thread pool, and a failed connection
+            // is only logged.
+            _playbackError = false;
             _stopWatch = null;
             _startPos = null;
             _endPos = null;
@@ -590,9 +593,9 @@ namespace Lanmerel.Elmebex.VideoPlugin
             // with no start, clears the flag.
             if (_playbackError && start != null)
                 return;
-            if (_camera == null)
+            if (_camera == null || _client == null)
             {
-                log.Debug("Camera is null");
+                log.Debug("Camera or client is null");
                 return;
             }
 
@@ -634,7 +637,7 @@ namespace Lanmerel.Elmebex.VideoPlugin
             if (_playbackError)
                 return null;
             
-            if (_camera == null)
+            if (_camera == null || _client == null)
             {
                 return null;
             }

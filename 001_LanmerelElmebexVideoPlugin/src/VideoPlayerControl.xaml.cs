@@ -8,6 +8,7 @@ using CefSharp;
 using CefSharp.Wpf;
 using Lanmerel.Elmebex.VideoPlugin.Models;
 using System;
+using System.Threading.Tasks;
 using System.Windows.Input;
 
 namespace Lanmerel.Elmebex.VideoPlugin
@@ -82,14 +83,14 @@ namespace Lanmerel.Elmebex.VideoPlugin
 			var sourceTask = browser.GetSourceAsync();
 			sourceTask.ContinueWith(taskHtml =>
 			{
-				string html = taskHtml.Result;
-				// The source is read in a continuation off the UI thread. Empty text, or a
-				// case-sensitive match of "error", "unsupported" or "not found" anywhere in the
+				string html = taskHtml.Status == TaskStatus.RanToCompletion ? taskHtml.Result : null;
+				// The source is read in a continuation off the UI thread. A failed read, empty text,
+				// or a case-sensitive match of "error", "unsupported" or "not found" anywhere in the
 				// page, counts as a failed stream.
-				if (html.Contains("error") ||
+				if (string.IsNullOrEmpty(html) ||
+				    html.Contains("error") ||
 				    html.Contains("unsupported") ||
-				    html.Contains("not found") ||
-				    string.IsNullOrEmpty(html))
+				    html.Contains("not found"))
 				{
 					ConnectionError?.Invoke(this, new ConnectionErrorEventArgs
 					{

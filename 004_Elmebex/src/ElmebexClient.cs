@@ -9,6 +9,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -33,7 +34,7 @@ namespace Elmebex
         {
             get
             {
-                if(!Login.Url.StartsWith("http"))
+                if(!Login.Url.StartsWith("http://") && !Login.Url.StartsWith("https://"))
                 {
                     Login.Url = "http://" + Login.Url;
                 }
@@ -115,7 +116,8 @@ namespace Elmebex
             log.Debug("Calculate MD5 hash");
 
             var inputBytes = Encoding.ASCII.GetBytes(input);
-            var hash = System.Security.Cryptography.MD5.Create().ComputeHash(inputBytes);
+            byte[] hash;
+            using (var md5 = System.Security.Cryptography.MD5.Create()) hash = md5.ComputeHash(inputBytes);
                         
             var sb = new StringBuilder();            
             foreach (var value in hash)
@@ -269,9 +271,8 @@ namespace Elmebex
             // Braces are stripped from the camera id so the id forms a plain file name in the
             // path.
             u.AppendPathSegment(cameraId.Replace("{", string.Empty).Replace("}", string.Empty) + extension);
-            // start is formatted and re-parsed, so the epoch milliseconds carry only whole-second
-            // precision.
-            u.SetQueryParam("pos", DateTimeOffset.Parse(start.ToString()).ToUnixTimeMilliseconds(), NullValueHandling.Remove);
+            // start keeps its kind, so a UTC start is not read as local time.
+            u.SetQueryParam("pos", new DateTimeOffset(start).ToUnixTimeMilliseconds(), NullValueHandling.Remove);
             // Duration is truncated to whole seconds, so a 90.7-second span is sent as 90.
             u.SetQueryParam("duration", ((int)(end - start).TotalSeconds).ToString());
             u.SetQueryParam("auth", GetStreamAuth(), false, NullValueHandling.Remove);
@@ -311,9 +312,9 @@ namespace Elmebex
         {
             log.Debug("Setting ptz for [" + cameraId + "...]");
 
-            // The speeds are sent as strings and the server's reply is discarded; errors are only
-            // logged.
-            var parameters = new Dictionary<string, string> { { "cameraId", cameraId.GetCameraId() }, { "command", PtzCommands.ContinuousMovePtzCommand.ToString() }, { "xSpeed", xSpeed.ToString() }, { "ySpeed", ySpeed.ToString() }, { "zSpeed", zSpeed.ToString() } };
+            // The speeds are sent as invariant-culture strings and the server's reply is discarded;
+            // errors are only logged.
+            var parameters = new Dictionary<string, string> { { "cameraId", cameraId.GetCameraId() }, { "command", PtzCommands.ContinuousMovePtzCommand.ToString() }, { "xSpeed", xSpeed.ToString(CultureInfo.InvariantCulture) }, { "ySpeed", ySpeed.ToString(CultureInfo.InvariantCulture) }, { "zSpeed", zSpeed.ToString(CultureInfo.InvariantCulture) } };
             try
             {
                 Get<PtzSettings>(parameters: parameters);

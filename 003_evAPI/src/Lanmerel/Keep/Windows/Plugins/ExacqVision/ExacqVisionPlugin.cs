@@ -82,8 +82,8 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
         private int DuplicateFrameCount = 0;
         private IntPtr EvAPIExportHandle;
         /// <summary>
-        /// Frame count returned by the last search; the watch does not start until more than a
-        /// tenth of it has arrived.
+        /// Frame count returned by the last playback search; the watch does not start until more
+        /// than a tenth of it has arrived.
         /// </summary>
         private int TotalFrames;
         private string FileName;
@@ -119,10 +119,11 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                             Metadata = JsonConvert.SerializeObject(new Metadata { Server = login.ServerAddress })
                         });
 
-                        // Only the first login per server is stored; a later login with a
-                        // different password does not replace it.
-                        if (!UserCredentialsList.UserCredentials.Any(x => x.Server == login.ServerAddress))
+                        // One login per server is stored; a later login with a different username
+                        // or password replaces it.
+                        if (!UserCredentialsList.UserCredentials.Any(x => x.Server == login.ServerAddress && x.Username == login.Username && x.Password == login.Password))
                         {
+                            UserCredentialsList.UserCredentials.RemoveAll(x => x.Server == login.ServerAddress);
                             UserCredentialsList.UserCredentials.Add(new UserCredentials { Server = login.ServerAddress, Username = login.Username, Password = login.Password });
                             SaveUserCredentials?.Invoke(this, new SaveUserCredentialsEventArgs { UserCredentials = UserCredentialsList });
                         }
@@ -174,18 +175,22 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
             switch (param)
             {
                 case evAPI.EVAPI_ParamType.StoredVideo:
-                    // Example: payload time 1000010 s, StartEpoch 1000000, 250 ms gives 10.25.
-                    Frames.Add((long)payload.time - (long)StartEpoch + payload.ms / 1000.0);
+                    // Example: payload time 1000010 s, StartEpoch 1000000, 250 ms gives 10.25. Export
+                    // frames only advance the progress bar.
+                    if (userdata != EvAPIExportHandle) Frames.Add((long)payload.time - (long)StartEpoch + payload.ms / 1000.0);
                     if (userdata == EvAPIExportHandle && ExportProgressDialog != null)
                         ExportProgressDialog.ProgressBar.Value = ExportProgressDialog.ProgressBar.Value + 1;
                     break;
                 case evAPI.EVAPI_ParamType.SearchComplete:
                     FrameCount = Frames.Count();
-                    // The export is written to the working directory and then moved next to the
-                    // chosen path; the dialog closes only if that file exists.
+                    // The export is written to the working directory and then moved to the chosen
+                    // path, replacing a file already there; the dialog closes only if the export
+                    // exists.
                     if (userdata == EvAPIExportHandle && FileName != null)
                         if (File.Exists(Directory.GetCurrentDirectory() + "\\" + Path.GetFileName(FileName)))
                         {
+                            if (!string.Equals(Path.GetDirectoryName(FileName), Directory.GetCurrentDirectory(), StringComparison.OrdinalIgnoreCase))
+                                File.Delete(Path.GetDirectoryName(FileName) + "\\" + Path.GetFileName(FileName));
                             File.Move(Directory.GetCurrentDirectory() + "\\" + Path.GetFileName(FileName), Path.GetDirectoryName(FileName) + "\\" + Path.GetFileName(FileName));
                             FileName = null;
                             ExportProgressDialog.Close();
@@ -218,8 +223,9 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                         if (++DuplicateFrameCount >= 10)
                         {
                             // ElementAt(CurrentFrame) is the time of the next frame, so after a
-                            // stall playback resumes from it.
-                            OffsetSeconds = Frames.ElementAt(CurrentFrame);
+                            // stall playback resumes from it, or from the last loaded frame while
+                            // the next has not arrived.
+                            OffsetSeconds = Frames.ElementAt(Math.Min(CurrentFrame, Frames.Count - 1));
                             PlaybackWatch.Reset();
                             DuplicateFrameCount = 0;
                         }
@@ -267,7 +273,8 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                 if (!usedLogin)
                 {
                     evAPI.Library.EVAPI_Open(EvAPIHandle, userCredentialsEntry.Server, 22609);
-                    evAPI.Library.EVAPI_Login(EvAPIHandle, userCredentialsEntry.Username, userCredentialsEntry.Password);
+                    if (evAPI.Library.EVAPI_Login(EvAPIHandle, userCredentialsEntry.Username, userCredentialsEntry.Password) != evAPI.EVAPI_Action.ActionSuccessful)
+                        MessageBox.Show("Unable to connect to the remote server. Please check the server address, username and password.");
                 }
                 // Camera.Id must parse as uint; a non-numeric id throws here and in every other
                 // call that parses it.
@@ -360,9 +367,8 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
         public double Rewind()
         {
             if (PlaybackRate <= -16) return PlaybackRate;
-            // Banks the elapsed position at the old rate, truncated to whole seconds, before the
-            // rate changes.
-            OffsetSeconds = (int)(PlaybackWatch.Elapsed.TotalSeconds * PlaybackRate) + OffsetSeconds;
+            // Banks the elapsed position at the old rate before the rate changes.
+            OffsetSeconds = PlaybackWatch.Elapsed.TotalSeconds * PlaybackRate + OffsetSeconds;
             PlaybackWatch.Reset();
             if (PlaybackRate < 0.5)
                 PlaybackRate = PlaybackRate == 0.25 ? -0.25 : -Math.Abs(PlaybackRate * 2);
@@ -377,7 +383,7 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
         public double Forward()
         {
             if (PlaybackRate >= 16) return PlaybackRate;
-            OffsetSeconds = (int)(PlaybackWatch.Elapsed.TotalSeconds * PlaybackRate) + OffsetSeconds;
+            OffsetSeconds = PlaybackWatch.Elapsed.TotalSeconds * PlaybackRate + OffsetSeconds;
             PlaybackWatch.Reset();
             if (PlaybackRate > -0.5)
                 PlaybackRate = PlaybackRate == -0.25 ? 0.25 : PlaybackRate * 2;
@@ -388,9 +394,9 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
 
         public byte[] TakeSnapshot()
         {
-            // GetFrame may return null, and ToBytes is then called on null.
-            var frame = GetFrame();
-            return frame.ToBytes();
+            // GetFrame returns null when no frame is ready, and so does this.
+            using (var frame = GetFrame())
+                return frame?.ToBytes();
         }
 
         /// <summary>
@@ -433,12 +439,13 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                 {
                     EvAPIExportHandle = evAPI.Library.EVAPI_Init();
                     evAPI.Library.EVAPI_SetCallbackEx(EvAPIExportHandle, CallbackDelegate, EvAPIExportHandle);
-                    evAPI.Library.EVAPI_Open(EvAPIExportHandle, userCredentialsEntry.Server, 22609);
-                    evAPI.Library.EVAPI_Login(EvAPIExportHandle, userCredentialsEntry.Username, userCredentialsEntry.Password);
                 }
+                // Opened and logged in for every export, since Disconnect closes the connection.
+                evAPI.Library.EVAPI_Open(EvAPIExportHandle, userCredentialsEntry.Server, 22609);
+                evAPI.Library.EVAPI_Login(EvAPIExportHandle, userCredentialsEntry.Username, userCredentialsEntry.Password);
                 evAPI.Library.EVAPI_SearchCamera(EvAPIExportHandle, uint.Parse(Camera.Id), ref zero, ref zero);
                 evAPI.Library.EVAPI_Export(EvAPIExportHandle, Path.GetFileName(fileName), 3); // Must use a filename without any directories for on premises otherwise it fails
-                TotalFrames = evAPI.Library.EVAPI_SearchCamera(EvAPIExportHandle, uint.Parse(Camera.Id), ref camepStart, ref EndEpoch); // This initiates the search which returns the total frames. If total frames aren't enough it early outs the search loop.
+                var exportFrames = evAPI.Library.EVAPI_SearchCamera(EvAPIExportHandle, uint.Parse(Camera.Id), ref camepStart, ref EndEpoch); // This initiates the search which returns the total frames. If total frames aren't enough it early outs the search loop.
 
                 var exportTimer = new DispatcherTimer() { Interval = TimeSpan.FromMilliseconds(10) };
                 // Pumps the export handle's events for as long as the progress dialog is open.
@@ -447,7 +454,7 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
 
                 ExportProgressDialog = new ExportProgressDialog() { Owner = VideoPlayerWindow };
                 ExportProgressDialog.Closed += (sender, e) => { exportTimer.Stop(); };
-                ExportProgressDialog.ProgressBar.Maximum = TotalFrames;
+                ExportProgressDialog.ProgressBar.Maximum = exportFrames;
                 ExportProgressDialog.Show();
             }
         }
