@@ -45,7 +45,7 @@ namespace Elmebex
 
                 if (Login.Port != 0)
                 {
-                    return string.Format("{0}:{1}", Login.Url, Login.Port);
+                    return new UriBuilder(Login.Url) { Port = Login.Port }.Uri.ToString().TrimEnd('/');
                 }
 
                 return Login.Url;
