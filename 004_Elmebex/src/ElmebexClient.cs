@@ -272,7 +272,7 @@ namespace Elmebex
             // path.
             u.AppendPathSegment(cameraId.Replace("{", string.Empty).Replace("}", string.Empty) + extension);
             // start keeps its kind, so a UTC start is not read as local time.
-            u.SetQueryParam("pos", new DateTimeOffset(start).ToUnixTimeMilliseconds(), NullValueHandling.Remove);
+            u.SetQueryParam("pos", ((DateTime?)start).GetEpochTime(), NullValueHandling.Remove);
             // Duration is truncated to whole seconds, so a 90.7-second span is sent as 90.
             u.SetQueryParam("duration", ((int)(end - start).TotalSeconds).ToString());
             u.SetQueryParam("auth", GetStreamAuth(), false, NullValueHandling.Remove);
