@@ -30,7 +30,7 @@ namespace Elmebex
     {
         private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         public UserCredentials Login;
-        private string _url
+        private string BaseUrl
         {
             get
             {
@@ -101,10 +101,10 @@ namespace Elmebex
 
             log.Debug("Calculate authentication");
 
-            var ha1 = CalculateMd5Hash((Login.Username.ToLower() + ":" + response.reply.realm + ":" + Login.Password));
-            var ha2 = CalculateMd5Hash((httpMethod.ToString() + ":" + method));
+            var ha1 = CalculateMd5Hash(Login.Username.ToLower() + ":" + response.reply.realm + ":" + Login.Password);
+            var ha2 = CalculateMd5Hash(httpMethod.ToString() + ":" + method);
 
-            return CalculateMd5Hash((ha1 + ":" + response.reply.nonce + ":" + ha2));
+            return CalculateMd5Hash(ha1 + ":" + response.reply.nonce + ":" + ha2);
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace Elmebex
             Url u = url;
             if(string.IsNullOrEmpty(url))
             {
-                u = _url;
+                u = BaseUrl;
                 // Flurl's Url.AppendPathSegment changes u in place, so the returned value need not
                 // be kept.
                 u.AppendPathSegment(api.GetPath);
@@ -215,7 +215,7 @@ namespace Elmebex
             log.Debug("Getting thumbnail for [" + cameraId + "...]");
             var path = "/ec2/cameraThumbnail";
             
-            var u = new Url(_url).AppendPathSegment(path);
+            var u = new Url(BaseUrl).AppendPathSegment(path);
             u.SetQueryParam("cameraId", cameraId.GetCameraId(), false, NullValueHandling.Remove);
 
             if (date.HasValue)
@@ -259,18 +259,16 @@ namespace Elmebex
         {
             log.Debug("Saving clip for [" + cameraId + "...]");
 
-            var cameraPath = "/hls";
-            
             var extension = Path.GetExtension(filename);
             if (extension != ".ts" && extension != ".mkv")
             {
                 return;
             }
 
-            var u = new Url(_url).AppendPathSegment(cameraPath);
+            var u = new Url(BaseUrl).AppendPathSegment("/hls");
             // Braces are stripped from the camera id so the id forms a plain file name in the
             // path.
-            u.AppendPathSegment(cameraId.Replace("{", string.Empty).Replace("}", string.Empty) + extension);
+            u.AppendPathSegment(cameraId.GetCameraId() + extension);
             // start keeps its kind, so a UTC start is not read as local time.
             u.SetQueryParam("pos", ((DateTime?)start).GetEpochTime(), NullValueHandling.Remove);
             // Duration is truncated to whole seconds, so a 90.7-second span is sent as 90.
@@ -334,8 +332,8 @@ namespace Elmebex
         {
             log.Debug("Get video stream for camera [" + cameraId + "]...");
             
-            var u = new Url(_url).AppendPathSegment("media");
-            u.AppendPathSegment(cameraId.Replace("{", string.Empty).Replace("}", string.Empty) + "." + Login.Transport.ToString());
+            var u = new Url(BaseUrl).AppendPathSegment("media");
+            u.AppendPathSegment(cameraId.GetCameraId() + "." + Login.Transport.ToString());
             u.SetQueryParam("resolution", Resolution.r720p.GetDescription(), false, NullValueHandling.Remove);
 
             if (startDate.HasValue)
