@@ -188,7 +188,7 @@ namespace Lanmerel.Elmebex.VideoPlugin
             // otherwise it switches to live. Example: at 9:59:45 with the clock at 10:00:00, 15
             // seconds remain, so it seeks to 9:59:55. At 9:59:55 only 5 seconds remain, so it goes
             // live.
-            if (((TimeSpan) (DateTime.UtcNow - currentPosition)).TotalSeconds > 10)
+            if ((DateTime.UtcNow - currentPosition).TotalSeconds > 10)
             {
                 Seek(currentPosition.AddSeconds(10));
             }
@@ -374,7 +374,7 @@ namespace Lanmerel.Elmebex.VideoPlugin
                 // disposed when the using block ends.
                 bitmap.CacheOption = BitmapCacheOption.OnLoad;
                 bitmap.UriSource = null;
-                bitmap.StreamSource = (Stream)stream;
+                bitmap.StreamSource = stream;
                 bitmap.EndInit();
             }
 
@@ -434,10 +434,9 @@ namespace Lanmerel.Elmebex.VideoPlugin
         public double Rewind()
         {
             log.Debug($"Rewind [{_camera}] [{CurrentPositionUtc}]");
-            var currentPosition = CurrentPositionUtc;
             // No lower bound is applied. The result always goes through Seek, so a paused player
             // shows a new still instead of playing.
-            Seek(currentPosition.AddSeconds(-10));
+            Seek(CurrentPositionUtc.AddSeconds(-10));
             return 1;
         }
         

@@ -80,8 +80,7 @@ namespace Lanmerel.Elmebex.VideoPlugin
 
 		private void Browser_FrameLoadEnd(object sender, FrameLoadEndEventArgs e)
 		{
-			var sourceTask = browser.GetSourceAsync();
-			sourceTask.ContinueWith(taskHtml =>
+			browser.GetSourceAsync().ContinueWith(taskHtml =>
 			{
 				string html = taskHtml.Status == TaskStatus.RanToCompletion ? taskHtml.Result : null;
 				// The source is read in a continuation off the UI thread. A failed read, empty text,
