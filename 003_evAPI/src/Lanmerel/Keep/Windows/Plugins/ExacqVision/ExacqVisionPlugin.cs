@@ -103,14 +103,14 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                 if (evAPI.Library.EVAPI_Login(EvAPIHandle, login.Username, login.Password) == evAPI.EVAPI_Action.ActionSuccessful)
                 {
                     var cameraList = new List<Camera>();
-                    var cameraCount = (int)(uint)evAPI.Library.EVAPI_NumCameras(EvAPIHandle);
+                    var cameraCount = (int)evAPI.Library.EVAPI_NumCameras(EvAPIHandle);
                     for (var i = 0; i < cameraCount; i++)
                     {
-                        var cameraId = evAPI.Library.EVAPI_GetCameraId(EvAPIHandle, (UIntPtr)(uint)i);
+                        var cameraId = evAPI.Library.EVAPI_GetCameraId(EvAPIHandle, (nuint)i);
                         // Names longer than the 90-character buffer are truncated by the length
                         // passed in.
                         var cameraName = new System.Text.StringBuilder(90);
-                        evAPI.Library.EVAPI_GetCameraName(EvAPIHandle, cameraId, cameraName, (UIntPtr)(uint)cameraName.Capacity);
+                        evAPI.Library.EVAPI_GetCameraName(EvAPIHandle, cameraId, cameraName, (nuint)cameraName.Capacity);
                         cameraList.Add(new Camera
                         {
                             Id = cameraId.ToString(),
@@ -177,7 +177,7 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                 case evAPI.EVAPI_ParamType.StoredVideo:
                     // Example: payload time 1000010 s, StartEpoch 1000000, 250 ms gives 10.25. Export
                     // frames only advance the progress bar.
-                    if (userdata != EvAPIExportHandle) Frames.Add((long)payload.time - (long)StartEpoch + payload.ms / 1000.0);
+                    if (userdata != EvAPIExportHandle) Frames.Add(payload.time - (long)StartEpoch + payload.ms / 1000.0);
                     if (userdata == EvAPIExportHandle && ExportProgressDialog != null)
                         ExportProgressDialog.ProgressBar.Value = ExportProgressDialog.ProgressBar.Value + 1;
                     break;
@@ -232,7 +232,7 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                     }
                     else DuplicateFrameCount = 0;
                     CurrentFrame = currentFrame;
-                    evAPI.Library.EVAPI_SetFrame(EvAPIHandle, (UIntPtr)(uint)CurrentFrame);
+                    evAPI.Library.EVAPI_SetFrame(EvAPIHandle, (nuint)CurrentFrame);
                 }
 
                 using (var frame = GetFrame())
@@ -298,8 +298,8 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
             // The cast truncates to whole seconds since the Unix epoch, in UTC.
             StartEpoch = (IntPtr)StartDate.ToUniversalTime().Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
             EndEpoch = (IntPtr)EndDate.ToUniversalTime().Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
-            var camepStart = (IntPtr)StartEpoch - 1; // Trying to set EuEventRetrieval to the staring epoch gets a 0 frame count, subtracting 1 seems to fix it. Also using setplaymode later seems to fix it too but has latency.
-            TotalFrames = evAPI.Library.EVAPI_SearchCamera(EvAPIHandle, uint.Parse(Camera.Id), ref camepStart, ref EndEpoch); // This initiates the search which returns the total frames. If total frames aren't enough it early outs the search loop.
+            var searchStart = StartEpoch - 1; // Trying to set EuEventRetrieval to the staring epoch gets a 0 frame count, subtracting 1 seems to fix it. Also using setplaymode later seems to fix it too but has latency.
+            TotalFrames = evAPI.Library.EVAPI_SearchCamera(EvAPIHandle, uint.Parse(Camera.Id), ref searchStart, ref EndEpoch); // This initiates the search which returns the total frames. If total frames aren't enough it early outs the search loop.
 
             // A scrubbing Seek calls Playback once without starting the timer, then clears the
             // flag.
@@ -335,7 +335,7 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                 OffsetSeconds = offsetSeconds;
                 PlaybackWatch.Reset();
                 CurrentFrame = Frames.IndexOf(Frames.Aggregate((x, y) => Math.Abs(x - OffsetSeconds) < Math.Abs(y - OffsetSeconds) ? x : y)) + 1;
-                evAPI.Library.EVAPI_SetFrame(EvAPIHandle, (UIntPtr)(uint)CurrentFrame);
+                evAPI.Library.EVAPI_SetFrame(EvAPIHandle, (nuint)CurrentFrame);
             }
             else // Seek to time
             {
@@ -414,7 +414,7 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
             if (length != 0 && header.width == 0) return null; // No bitmap handle available, early out
             var bitmap = new System.Drawing.Bitmap((int)(CameraWidth * ratio), (int)(CameraHeight * ratio), System.Drawing.Imaging.PixelFormat.Format24bppRgb); // Create bitmap to hold frame
             var bitmapData = bitmap.LockBits(new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, bitmap.PixelFormat); // Lock bits for the GetDIB to draw to it
-            length = evAPI.Library.EVAPI_GetDibSizedEx(EvAPIHandle, uint.Parse(Camera.Id), bitmapData.Scan0, (UIntPtr)(uint)length, out header, bitmap.Width, bitmap.Height); // Get frame
+            length = evAPI.Library.EVAPI_GetDibSizedEx(EvAPIHandle, uint.Parse(Camera.Id), bitmapData.Scan0, (nuint)length, out header, bitmap.Width, bitmap.Height); // Get frame
             // The bits must be unlocked before the Bitmap is used or disposed.
             bitmap.UnlockBits(bitmapData); // Unlock bits for the GetDIB to finish drawing
             if (length == 0) return bitmap; // Success
@@ -434,7 +434,7 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
             {
                 FileName = fileName;
                 var zero = IntPtr.Zero;
-                var camepStart = (IntPtr)StartEpoch - 1; // Trying to set EuEventRetrieval to the staring epoch gets a 0 frame count, subtracting 1 seems to fix it. Also using setplaymode later seems to fix it too but has latency.
+                var searchStart = StartEpoch - 1; // Trying to set EuEventRetrieval to the staring epoch gets a 0 frame count, subtracting 1 seems to fix it. Also using setplaymode later seems to fix it too but has latency.
                 if (EvAPIExportHandle == IntPtr.Zero)
                 {
                     EvAPIExportHandle = evAPI.Library.EVAPI_Init();
@@ -444,8 +444,8 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                 evAPI.Library.EVAPI_Open(EvAPIExportHandle, userCredentialsEntry.Server, 22609);
                 evAPI.Library.EVAPI_Login(EvAPIExportHandle, userCredentialsEntry.Username, userCredentialsEntry.Password);
                 evAPI.Library.EVAPI_SearchCamera(EvAPIExportHandle, uint.Parse(Camera.Id), ref zero, ref zero);
-                evAPI.Library.EVAPI_Export(EvAPIExportHandle, Path.GetFileName(fileName), 3); // Must use a filename without any directories for on premises otherwise it fails
-                var exportFrames = evAPI.Library.EVAPI_SearchCamera(EvAPIExportHandle, uint.Parse(Camera.Id), ref camepStart, ref EndEpoch); // This initiates the search which returns the total frames. If total frames aren't enough it early outs the search loop.
+                evAPI.Library.EVAPI_Export(EvAPIExportHandle, Path.GetFileName(fileName), (int)evAPI.evAPIExportExportType.Avi); // Must use a filename without any directories for on premises otherwise it fails
+                var exportFrames = evAPI.Library.EVAPI_SearchCamera(EvAPIExportHandle, uint.Parse(Camera.Id), ref searchStart, ref EndEpoch); // This initiates the search which returns the total frames. If total frames aren't enough it early outs the search loop.
 
                 var exportTimer = new DispatcherTimer() { Interval = TimeSpan.FromMilliseconds(10) };
                 // Pumps the export handle's events for as long as the progress dialog is open.
