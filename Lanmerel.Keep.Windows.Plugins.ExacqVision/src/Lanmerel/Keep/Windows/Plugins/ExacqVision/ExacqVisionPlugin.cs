@@ -26,6 +26,8 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
         public string PluginName { get { return "exacqVision (Exacq)"; } }
         public PluginType PluginType { get { return PluginType.WPF; } }
 
+        private const string UnableToConnectMessage = "Unable to connect to the remote server. Please check the server address, username and password.";
+
         /// <summary>
         /// Created lazily by EVAPI_Init in ImportCamerasAsync or ShowVideoPlayer, whichever runs
         /// first; IntPtr.Zero means not yet created.
@@ -132,7 +134,7 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                     return Task.FromResult(cameraList.ToArray());
                 }
 
-                MessageBox.Show("Unable to connect to the remote server. Please check the server address, username and password.");
+                MessageBox.Show(UnableToConnectMessage);
             }
             return Task.FromResult<Camera[]>(null);
         }
@@ -189,9 +191,10 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                     if (userdata == EvAPIExportHandle && FileName != null)
                         if (File.Exists(Directory.GetCurrentDirectory() + "\\" + Path.GetFileName(FileName)))
                         {
+                            var destination = Path.GetDirectoryName(FileName) + "\\" + Path.GetFileName(FileName);
                             if (!string.Equals(Path.GetDirectoryName(FileName), Directory.GetCurrentDirectory(), StringComparison.OrdinalIgnoreCase))
-                                File.Delete(Path.GetDirectoryName(FileName) + "\\" + Path.GetFileName(FileName));
-                            File.Move(Directory.GetCurrentDirectory() + "\\" + Path.GetFileName(FileName), Path.GetDirectoryName(FileName) + "\\" + Path.GetFileName(FileName));
+                                File.Delete(destination);
+                            File.Move(Directory.GetCurrentDirectory() + "\\" + Path.GetFileName(FileName), destination);
                             FileName = null;
                             ExportProgressDialog.Close();
                         }
@@ -264,7 +267,7 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                         UserCredentialsList.UserCredentials.Add(userCredentialsEntry);
                         SaveUserCredentials?.Invoke(this, new SaveUserCredentialsEventArgs { UserCredentials = UserCredentialsList });
                     }
-                    else MessageBox.Show("Unable to connect to the remote server. Please check the server address, username and password.");
+                    else MessageBox.Show(UnableToConnectMessage);
                 }
             }
 
@@ -274,7 +277,7 @@ namespace Lanmerel.Keep.Windows.Plugins.ExacqVision
                 {
                     evAPI.Library.EVAPI_Open(EvAPIHandle, userCredentialsEntry.Server, 22609);
                     if (evAPI.Library.EVAPI_Login(EvAPIHandle, userCredentialsEntry.Username, userCredentialsEntry.Password) != evAPI.EVAPI_Action.ActionSuccessful)
-                        MessageBox.Show("Unable to connect to the remote server. Please check the server address, username and password.");
+                        MessageBox.Show(UnableToConnectMessage);
                 }
                 // Camera.Id must parse as uint; a non-numeric id throws here and in every other
                 // call that parses it.
